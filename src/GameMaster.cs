@@ -70,10 +70,6 @@ namespace UltimatumGame
         /// </summary>
         private void evolve() {
 
-            // These locals shadow the public fields of the same names, so the field values have no
-            // effect here.
-            int tournamentSize = 3;
-            double mutationChance = 0.05, mutationRange = 0.1;
             List<GamePlayer> tournament = new List<GamePlayer>(tournamentSize);
             // Vytvoření turnaje
             for (int index = 0; index < tournamentSize; index++)
