@@ -53,6 +53,9 @@ namespace UltimatumGame
             this.granularityLabel = new System.Windows.Forms.Label();
             this.granularityNumericUpDown = new System.Windows.Forms.NumericUpDown();
             this.scaleLabel = new System.Windows.Forms.Label();
+            this.fileNameLabel = new System.Windows.Forms.Label();
+            this.fileNameTextBox = new System.Windows.Forms.TextBox();
+            this.exportButton = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.playersNumericUpDown)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.amountNumericUpDown)).BeginInit();
@@ -376,10 +379,39 @@ namespace UltimatumGame
             this.scaleLabel.TabIndex = 24;
             this.scaleLabel.Text = "Scale:";
             // 
+            // fileNameLabel
+            // 
+            this.fileNameLabel.AutoSize = true;
+            this.fileNameLabel.Location = new System.Drawing.Point(830, 458);
+            this.fileNameLabel.Name = "fileNameLabel";
+            this.fileNameLabel.TabIndex = 25;
+            this.fileNameLabel.Text = "File name";
+            // 
+            // fileNameTextBox
+            // 
+            this.fileNameTextBox.Location = new System.Drawing.Point(940, 456);
+            this.fileNameTextBox.Name = "fileNameTextBox";
+            this.fileNameTextBox.Size = new System.Drawing.Size(90, 20);
+            this.fileNameTextBox.TabIndex = 26;
+            this.fileNameTextBox.Text = "graph.html";
+            // 
+            // exportButton
+            // 
+            this.exportButton.Location = new System.Drawing.Point(830, 482);
+            this.exportButton.Name = "exportButton";
+            this.exportButton.Size = new System.Drawing.Size(200, 23);
+            this.exportButton.TabIndex = 27;
+            this.exportButton.Text = "Export 3D graph";
+            this.exportButton.UseVisualStyleBackColor = true;
+            this.exportButton.Click += new System.EventHandler(this.exportButton_Click);
+            // 
             // Form1
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(1110, 624);
+            this.Controls.Add(this.exportButton);
+            this.Controls.Add(this.fileNameTextBox);
+            this.Controls.Add(this.fileNameLabel);
             this.Controls.Add(this.scaleLabel);
             this.Controls.Add(this.granularityNumericUpDown);
             this.Controls.Add(this.granularityLabel);
@@ -448,5 +480,8 @@ namespace UltimatumGame
         private System.Windows.Forms.Label granularityLabel;
         internal System.Windows.Forms.NumericUpDown granularityNumericUpDown;
         internal System.Windows.Forms.Label scaleLabel;
+        private System.Windows.Forms.Label fileNameLabel;
+        internal System.Windows.Forms.TextBox fileNameTextBox;
+        internal System.Windows.Forms.Button exportButton;
     }
 }

@@ -81,5 +81,11 @@ namespace UltimatumGame
         {
             makeDrawer();
         }
+
+        private void exportButton_Click(object sender, EventArgs e)
+        {
+            draw();
+            drawer.create3DGraph(fileNameTextBox.Text);
+        }
     }
 }

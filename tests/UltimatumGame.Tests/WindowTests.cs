@@ -1,3 +1,5 @@
+using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
@@ -128,6 +130,43 @@ namespace UltimatumGame.Tests
                 form.scoresRadioButton.Checked = true;
                 Assert.IsType<Drawer>(form.drawer);
                 Assert.Equal(3, form.drawer.granularity);
+            }
+        }
+
+        [Fact]
+        public void exportWritesTheShownGridIntoGraphByAcceptanceRow()
+        {
+            string root = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(Path.Combine(root, "Graph"));
+            Directory.CreateDirectory(Path.Combine(root, "src"));
+            string startDirectory = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = Path.Combine(root, "src");
+            try
+            {
+                using (Form1 form = showForm())
+                {
+                    form.countsRadioButton.Checked = true;
+                    form.granularityNumericUpDown.Value = 3;
+                    form.fileNameTextBox.Text = "test.html";
+                    form.exportButton.PerformClick();
+                    string page = File.ReadAllText(Path.Combine(root, "Graph", "test.html"));
+
+                    string[] names = Regex.Matches(page, "\"name\": \"([^\"]*)\"").Cast<Match>().Select(m => m.Groups[1].Value).ToArray();
+                    Assert.Equal(new[] { "Offers 0%", "Offers 33%", "Offers 66%", "Accepts 0%", "Accepts 33%", "Accepts 66%" }, names);
+                    string values = Regex.Match(page, "dataValues = \\[(.*?)\\];", RegexOptions.Singleline).Groups[1].Value;
+                    string[] rows = Regex.Matches(values, "\\[([^\\]]*)\\]").Cast<Match>().Select(m => m.Groups[1].Value).ToArray();
+                    Assert.Equal(3, rows.Length);
+                    for (int accept = 0; accept < 3; accept++)
+                    {
+                        double[] row = rows[accept].Split(',').Select(v => double.Parse(v, CultureInfo.InvariantCulture)).ToArray();
+                        Assert.Equal(new[] { form.drawer.getValue(0, accept), form.drawer.getValue(1, accept), form.drawer.getValue(2, accept) }, row);
+                    }
+                }
+            }
+            finally
+            {
+                Environment.CurrentDirectory = startDirectory;
+                Directory.Delete(root, true);
             }
         }
     }
