@@ -90,8 +90,8 @@ namespace UltimatumGame.Tests
                     GamePlayer child = form.game.players.Last();
                     Assert.Equal(2, form.game.players.Count);
                     bool nearMean = before.Any(a => before.Any(b =>
-                        System.Math.Abs(child.offerPercentage - (a.offerPercentage + b.offerPercentage) / 2) <= 0.05 &&
-                        System.Math.Abs(child.acceptancePercentage - (a.acceptancePercentage + b.acceptancePercentage) / 2) <= 0.05));
+                        Math.Abs(child.offerPercentage - (a.offerPercentage + b.offerPercentage) / 2) <= 0.05 &&
+                        Math.Abs(child.acceptancePercentage - (a.acceptancePercentage + b.acceptancePercentage) / 2) <= 0.05));
                     if (!nearMean)
                         farChildren++;
                 }
