@@ -65,9 +65,10 @@ namespace UltimatumGame
                 for (int y = 0; y < granularity; y++)
                 {
                     // The double count is cast back to int for the integer colour scale.
-                    g.FillRectangle(new SolidBrush(this.getColorNumbers((int)this.getValue(x, y))), x * bucketSize, y * bucketSize, bucketSize, bucketSize);
+                    using (SolidBrush brush = new SolidBrush(this.getColorNumbers((int)this.getValue(x, y))))
+                        g.FillRectangle(brush, x * bucketSize, y * bucketSize, bucketSize, bucketSize);
 
-                    g.DrawString(countInBucket[x, y].ToString(), new Font("Arial", 10), Brushes.Black, x * bucketSize, y * bucketSize);
+                    g.DrawString(countInBucket[x, y].ToString(), labelFont, Brushes.Black, x * bucketSize, y * bucketSize);
                 }
             screen.Refresh();
         }

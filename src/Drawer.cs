@@ -22,6 +22,7 @@ namespace UltimatumGame
         protected int bucketSize;
         protected GameMaster game;
         Pen LinePen = Pens.Black;
+        protected static Font labelFont = new Font("Arial", 10);
 
         protected long maxCount;
         protected double minScore, maxScore;
@@ -93,8 +94,8 @@ namespace UltimatumGame
                 {
 
                     // Buckets without rounds add their raw score (usually 0) to the min/max range,
-                    // which can pull minScore down to 0.
-                    double avgScore = (RoundsInBucket[x, y] == 0) ? ScoreInBuckets[x, y] : ScoreInBuckets[x, y] / RoundsInBucket[x, y];
+                    // which can pull minScore down to 0. Averages are floored as getValue floors them.
+                    double avgScore = (RoundsInBucket[x, y] == 0) ? ScoreInBuckets[x, y] : Math.Floor(ScoreInBuckets[x, y] / RoundsInBucket[x, y]);
                     if (maxScore < avgScore) maxScore = avgScore;
                     if (minScore > avgScore) minScore = avgScore;
                     if (maxCount < countInBucket[x, y])
@@ -114,14 +115,15 @@ namespace UltimatumGame
             for(int x = 0; x < granularity; x++)
                 for (int y = 0; y < granularity; y++)
                 {
-                    g.FillRectangle(new SolidBrush(this.getColor(this.getValue(x, y))), x * bucketSize, y * bucketSize, bucketSize, bucketSize);
+                    using (SolidBrush brush = new SolidBrush(this.getColor(this.getValue(x, y))))
+                        g.FillRectangle(brush, x * bucketSize, y * bucketSize, bucketSize, bucketSize);
                     
-                    g.DrawString(countInBucket[x, y].ToString(), new Font("Arial", 10), Brushes.Black, x * bucketSize, y * bucketSize);
-                    g.DrawString(RoundsInBucket[x, y].ToString(), new Font("Arial", 10), Brushes.Black, x * bucketSize + 20, y * bucketSize);
+                    g.DrawString(countInBucket[x, y].ToString(), labelFont, Brushes.Black, x * bucketSize, y * bucketSize);
+                    g.DrawString(RoundsInBucket[x, y].ToString(), labelFont, Brushes.Black, x * bucketSize + 20, y * bucketSize);
                     // Empty buckets divide 0 by 0, so these labels show NaN there.
-                    g.DrawString("Off: " + (OfferingInBuckets[x, y]/countInBucket[x, y]).ToString(), new Font("Arial", 10), Brushes.Black, x * bucketSize, y * bucketSize + 20);
-                    g.DrawString("Acc: " + (AcceptanceInBuckets[x, y]/countInBucket[x, y]).ToString(), new Font("Arial", 10), Brushes.Black, x * bucketSize, y * bucketSize + 40);
-                    g.DrawString("Score: " + (ScoreInBuckets[x, y] / countInBucket[x, y]).ToString(), new Font("Arial", 10), Brushes.Black, x * bucketSize, y * bucketSize + 60);
+                    g.DrawString("Off: " + (OfferingInBuckets[x, y]/countInBucket[x, y]).ToString(), labelFont, Brushes.Black, x * bucketSize, y * bucketSize + 20);
+                    g.DrawString("Acc: " + (AcceptanceInBuckets[x, y]/countInBucket[x, y]).ToString(), labelFont, Brushes.Black, x * bucketSize, y * bucketSize + 40);
+                    g.DrawString("Score: " + (ScoreInBuckets[x, y] / countInBucket[x, y]).ToString(), labelFont, Brushes.Black, x * bucketSize, y * bucketSize + 60);
                 }
             this.drawGrid();
             screen.Refresh();

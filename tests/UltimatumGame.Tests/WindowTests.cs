@@ -130,6 +130,13 @@ namespace UltimatumGame.Tests
                 form.scoresRadioButton.Checked = true;
                 Assert.IsType<Drawer>(form.drawer);
                 Assert.Equal(3, form.drawer.granularity);
+
+                // Small amounts give close, fractional per-round averages in every bucket.
+                form.granularityNumericUpDown.Value = 2;
+                form.amountNumericUpDown.Value = 3;
+                form.playButton.PerformClick();
+                double[] shown = { form.drawer.getValue(0, 0), form.drawer.getValue(0, 1), form.drawer.getValue(1, 0), form.drawer.getValue(1, 1) };
+                Assert.Equal(shown.Min(), form.drawer.getMinValue());
             }
         }
 
