@@ -50,16 +50,16 @@ namespace UltimatumGame
             // Needs at least two players, otherwise this loop never ends.
             do
             {
-                player2 = r.Next(this.players.Count()); ;
+                player2 = r.Next(this.players.Count());
             }
             while (player1 == player2);            
 
-            int result = players[player1].makeOffer(this.amountToPlay);
-            if (players[player2].willAccept(result, this.amountToPlay))
+            int offer = players[player1].makeOffer(this.amountToPlay);
+            if (players[player2].willAccept(offer, this.amountToPlay))
             {
                 // Proposer keeps the remainder; on rejection neither side gains anything.
-                players[player1].receiveReward(this.amountToPlay - result);
-                players[player2].receiveReward(result);
+                players[player1].receiveReward(this.amountToPlay - offer);
+                players[player2].receiveReward(offer);
             }
             
         }
@@ -125,29 +125,29 @@ namespace UltimatumGame
             
             
             // Child traits are the parents' mean, e.g. 0.4 and 0.6 give 0.5.
-            double newAcceptancePerecnt = (bestPlayer1.acceptancePercentage + bestPlayer2.acceptancePercentage) / 2;
-            double newOfferPerecnt = (bestPlayer1.offerPercentage + bestPlayer2.offerPercentage) / 2;
+            double newAcceptancePercent = (bestPlayer1.acceptancePercentage + bestPlayer2.acceptancePercentage) / 2;
+            double newOfferPercent = (bestPlayer1.offerPercentage + bestPlayer2.offerPercentage) / 2;
 
             if (r.NextDouble() < mutationChance)
             {
                 // Shift is uniform within ±mutationRange/2, e.g. ±0.05 for 0.1.
-                newAcceptancePerecnt += r.NextDouble() * mutationRange - mutationRange/2;
-                newOfferPerecnt += r.NextDouble() * mutationRange - mutationRange / 2;
+                newAcceptancePercent += r.NextDouble() * mutationRange - mutationRange/2;
+                newOfferPercent += r.NextDouble() * mutationRange - mutationRange / 2;
 
             }
 
             // Clamping keeps both traits in [0, 1] so the constructor check never throws.
-            if (newAcceptancePerecnt < 0)
-                newAcceptancePerecnt = 0;
-            if (newAcceptancePerecnt > 1)
-                newAcceptancePerecnt = 1;
+            if (newAcceptancePercent < 0)
+                newAcceptancePercent = 0;
+            if (newAcceptancePercent > 1)
+                newAcceptancePercent = 1;
           
-            if (newOfferPerecnt < 0)
-                newOfferPerecnt = 0;
-            if (newOfferPerecnt > 1)
-                newOfferPerecnt = 1;
+            if (newOfferPercent < 0)
+                newOfferPercent = 0;
+            if (newOfferPercent > 1)
+                newOfferPercent = 1;
 
-            GamePlayer newPlayer = new GamePlayer(newOfferPerecnt, newAcceptancePerecnt);
+            GamePlayer newPlayer = new GamePlayer(newOfferPercent, newAcceptancePercent);
             // Removes the first reference only; a duplicate drawn into the tournament refers to
             // the same object.
             players.Remove(worstPlayer);
