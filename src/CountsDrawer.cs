@@ -11,7 +11,7 @@ namespace UltimatumGame
     class CountsDrawer:Drawer
     {
         protected Color lowNumberColor = Color.Gold, highNumberColor = Color.Blue;
-        public CountsDrawer(PictureBox pictureBox2, GameMaster gm, int p) : base(pictureBox2, gm, p)
+        public CountsDrawer(PictureBox pic, GameMaster gm, int granularity) : base(pic, gm, granularity)
         {
         }
 

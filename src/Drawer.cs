@@ -195,19 +195,19 @@ namespace UltimatumGame
                 for (int i = 0; i < granularity; i++)
                 {
                     // Labels are bucket lower bounds, e.g. granularity 10 gives 0%, 10%, … 90%.
-                    String iStr = "Offers " + (int)(Math.Floor(i*100.0/granularity)) + "%";
+                    String columnName = "Offers " + (int)(Math.Floor(i*100.0/granularity)) + "%";
                     if (i%2 == 0)
-                        file.Write("{ \"name\": \"" + iStr + "\", \"color\": \"fc55f6\" }");
+                        file.Write("{ \"name\": \"" + columnName + "\", \"color\": \"fc55f6\" }");
                     else
-                        file.Write("{ \"name\": \"" + iStr + "\", \"color\": \"2b6bdf\" }");
+                        file.Write("{ \"name\": \"" + columnName + "\", \"color\": \"2b6bdf\" }");
                     if (i < granularity-1)
                         file.WriteLine(",");
                 }
                 file.WriteLine("],\r\n        \"rows\": [");
                 for (int i = 0; i < granularity; i++)
                 {
-                    String nextStr = "Accepts " + (int)(Math.Floor(i*100.0 / granularity)) + "%";
-                    file.Write(" { \"name\": \"" + nextStr + "\" }");
+                    String rowName = "Accepts " + (int)(Math.Floor(i*100.0 / granularity)) + "%";
+                    file.Write(" { \"name\": \"" + rowName + "\" }");
                     if (i < granularity-1)
                         file.WriteLine(",");
                 }
