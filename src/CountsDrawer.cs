@@ -48,8 +48,7 @@ namespace UltimatumGame
             int blue = (int)((highNumberColor.B - lowNumberColor.B) * (number - lowNumber) / (maxCount - lowNumber) + lowNumberColor.B);
             int green = (int)((highNumberColor.G - lowNumberColor.G) * (number - lowNumber) / (maxCount - lowNumber) + lowNumberColor.G);
 
-            Color newCol = Color.FromArgb(red, green, blue);
-            return newCol;
+            return Color.FromArgb(red, green, blue);
         }
 
         /// <summary>

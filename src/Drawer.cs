@@ -47,8 +47,7 @@ namespace UltimatumGame
             int blue = (int)((highScoreColor.B - lowScoreColor.B) * (score - minScore) / (maxScore - minScore) + lowScoreColor.B);
             int green = (int)((highScoreColor.G - lowScoreColor.G) * (score - minScore) / (maxScore - minScore) + lowScoreColor.G);
 
-            Color newCol = Color.FromArgb(red, green, blue);
-            return newCol;
+            return Color.FromArgb(red, green, blue);
         }
 
         /// <summary>
@@ -132,7 +131,7 @@ namespace UltimatumGame
         public virtual double getValue(int x, int y) {
             // Returns -1 for buckets with no rounds so getColor greys them; otherwise the floored
             // per-round score.
-            return (RoundsInBucket[x, y] == 0) ? -1 : (int)Math.Floor(ScoreInBuckets[x,y] / RoundsInBucket[x, y]);
+            return (RoundsInBucket[x, y] == 0) ? -1 : Math.Floor(ScoreInBuckets[x,y] / RoundsInBucket[x, y]);
         }
 
         protected void drawGrid() {
